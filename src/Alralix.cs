@@ -370,7 +370,7 @@ namespace PS_Alralix
         }
 
         /// <summary>
-        /// Reachability is judged by a single ICMP ping to a public host with a 1-second timeout.
+        /// Reachability is judged by a single ICMP ping to the HostPing setting's host with a 1-second timeout.
         /// Any failure or exception returns false and sets mensaje, and every caller then skips its
         /// web call.
         /// </summary>
@@ -379,7 +379,7 @@ namespace PS_Alralix
             try
             {
                 Ping ping = new Ping();
-                string hostNameOrAddress = "google.com";
+                string hostNameOrAddress = Properties.Settings.Default.HostPing;
                 byte[] buffer = new byte[32];
                 int timeout = 1000;
                 PingOptions pingOptions = new PingOptions();
@@ -451,6 +451,7 @@ namespace PS_Alralix
             co.COD_USU = cod_usu;
             co.Caja = caja;
             co.RESP_ERR = resp_err;
+            co.RESP_MSG = resp_msg;
             co.Resp_Compl = resp_compl;
             co.Cod1_Art = cod1_art;
             co.PMP = pmp;
@@ -462,7 +463,7 @@ namespace PS_Alralix
             co.Imp_Desc = imp_desc;
             co.Tipo_Desc = tipo_desc;
 
-            strSQL = "INSERT INTO tblBitacoraCDSO (sesion, accion, num_tarjeta, fecha, hora, folio_nv, cod_usu, caja, resp_err, resp_msg,  cod1_art, pmp, pcio_art, pzas_pag, pzas_gratis, pcio_fijo, por_desc, imp_desc, tipo_desc, FOL_AUTORIZA, COD_SUCU, ENVIADO) values ('" + co.Sesion + "', " + co.Accion + ", '" + EscaparSQL(co.Num_Tarjeta) + "', '" + co.Fecha + "', '" + co.Hora + "', '" + EscaparSQL(co.Folio_NV) + "','" + EscaparSQL(co.COD_USU) + "', " + co.Caja + ", " + co.RESP_ERR + ", '" + co.RESP_MSG + "', '" + EscaparSQL(co.Cod1_Art) + "', " + co.PMP + ", " + co.Pcio_Art + ", " + co.Pzas_Pag + ",  " + co.Pzas_Gratis + ", " + co.Pcio_Fijo + ", " + co.Por_Desc + ", " + co.Imp_Desc + ", " + co.Tipo_Desc + ", '"+ EscaparSQL(FolioAutoriza)+"', '"+COD_SUCU+"', 0)";
+            strSQL = "INSERT INTO tblBitacoraCDSO (sesion, accion, num_tarjeta, fecha, hora, folio_nv, cod_usu, caja, resp_err, resp_msg,  cod1_art, pmp, pcio_art, pzas_pag, pzas_gratis, pcio_fijo, por_desc, imp_desc, tipo_desc, FOL_AUTORIZA, COD_SUCU, ENVIADO) values ('" + co.Sesion + "', " + co.Accion + ", '" + EscaparSQL(co.Num_Tarjeta) + "', '" + co.Fecha + "', '" + co.Hora + "', '" + EscaparSQL(co.Folio_NV) + "','" + EscaparSQL(co.COD_USU) + "', " + co.Caja + ", " + co.RESP_ERR + ", '" + EscaparSQL(co.RESP_MSG) + "', '" + EscaparSQL(co.Cod1_Art) + "', " + co.PMP + ", " + co.Pcio_Art + ", " + co.Pzas_Pag + ",  " + co.Pzas_Gratis + ", " + co.Pcio_Fijo + ", " + co.Por_Desc + ", " + co.Imp_Desc + ", " + co.Tipo_Desc + ", '"+ EscaparSQL(FolioAutoriza)+"', '"+COD_SUCU+"', 0)";
             // A failed insert does not throw. It shows the database message and the SQL in a modal
             // window, which blocks the till until it is dismissed.
             if(!bd.ejecuta(strSQL))
@@ -1254,7 +1255,7 @@ namespace PS_Alralix
                             FolioAutoriza = resultado.Pedido;
                             for (int i = 0; i <= listaArticulos.GetUpperBound(0); i++)
                             {
-                                Bitacora(sesion, Accion.Venta, numeroTarjeta.Trim(), folio, codUsuario, Convert.ToInt32(cajaS), res_err, mensaje, respuestaXML, listaArticulos[i, 0], Convert.ToDecimal(listaArticulos[i, 4]), Convert.ToDecimal(listaArticulos[i, 3]), Convert.ToInt32(listaArticulos[i, 1]), Convert.ToInt32(listaArticulos[i, 2]), Convert.ToDecimal(listaArticulos[i, 5]), Convert.ToDecimal(listaArticulos[i, 6]), Convert.ToDecimal(listaArticulos[i, 7]), Convert.ToInt32(listaArticulos[i, 8]));
+                                Bitacora(sesion, Accion.Venta, numeroTarjeta.Trim(), folio, codUsuario, Convert.ToInt32(cajaS), res_err, mensaje, respuestaXML, listaArticulos[i, 0], Convert.ToDecimal(listaArticulos[i, 3]), Convert.ToDecimal(listaArticulos[i, 4]), Convert.ToInt32(listaArticulos[i, 1]), Convert.ToInt32(listaArticulos[i, 2]), Convert.ToDecimal(listaArticulos[i, 5]), Convert.ToDecimal(listaArticulos[i, 6]), Convert.ToDecimal(listaArticulos[i, 7]), Convert.ToInt32(listaArticulos[i, 8]));
                             }
                         }
                     }

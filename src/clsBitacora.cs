@@ -1,14 +1,8 @@
 using System;
-using DAOSQL40.SQL;
-using DAOSQL40.TiposBase;
-using Intercambio.Mensajes;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using ErroresSQL;
-using Sesión_Api_Tarjetas;
-using PSRegistros6;
 using System.Web.Script.Serialization;
 
 
