@@ -203,7 +203,7 @@ namespace PS_Alralix.Forms
                 }
                 else
                 {
-                    msnVentana(json.Mensaje);
+                    msnVentana((string)json.Mensaje);
                     txtFolio.SelectAll();
                     return;
                 }

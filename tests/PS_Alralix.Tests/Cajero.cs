@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using PSRegistros;
@@ -106,6 +107,18 @@ namespace PS_Alralix.Tests
                 reloj.Dispose();
             }
             return dialogos;
+        }
+
+        protected static string Vale(string codigo, int cant)
+        {
+            return "<XML><Datos folio=\"F-1\"/><Articulos codigo=\"" + codigo + "\" desc=\"ARTICULO\" cant=\"" + cant + "\" und=\"PZA\"/></XML>";
+        }
+
+        /// <summary>The cashier presses Enter in a text field.</summary>
+        protected static void Enter(Form f, string nombre)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Control<TextBox>(f, nombre), new object[] { new KeyEventArgs(Keys.Return) });
         }
     }
 }
