@@ -20,8 +20,6 @@ namespace PS_Alralix.Tests
     public abstract class Cajero
     {
         public const string Cnx = "server=127.0.0.1;port=3306;database=alralix;uid=alralix;pwd=alralix;SslMode=None";
-        // The stand-in server's account and cards (stubs/Servicios/datos).
-        public const string TarjetaConTitular = "", TarjetaSinTitular = "", TarjetaDesconocida = "9999999999";
 
         protected readonly Alralix alralix = new Alralix();
 
