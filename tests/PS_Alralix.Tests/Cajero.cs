@@ -20,6 +20,8 @@ namespace PS_Alralix.Tests
     public abstract class Cajero
     {
         public const string Cnx = "server=127.0.0.1;port=3306;database=alralix;uid=alralix;pwd=alralix;SslMode=None";
+        // Cards of the stand-in server's data (stubs/Servicios/datos.json) that have a holder.
+        protected const string Maria = "1000000000001", Jose = "1000000000002";
 
         protected readonly Alralix alralix = new Alralix();
 

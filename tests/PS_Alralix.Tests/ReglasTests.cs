@@ -9,8 +9,6 @@ namespace PS_Alralix.Tests
     /// <summary>The rules and error paths that the jobs rest on.</summary>
     public class ReglasTests : Cajero
     {
-        const string Maria = "1000000000001";
-
         [Fact]
         public void SesionGuardadaPorCaja()
         {
@@ -125,14 +123,6 @@ namespace PS_Alralix.Tests
                 f => f.Close());
             Assert.False(resp);
             Assert.Equal(new[] { "frmActivacion", "frmMensaje: Faltan datos." }, dialogos);
-        }
-
-        [Fact]
-        public void BorrarSesion()
-        {
-            Sql("UPDATE tblCajas SET CDSO_SESION = 'abc' WHERE COD_CAJ = 1");
-            Assert.True(alralix.BorrarSesion(Cnx, 1));
-            Assert.Equal("", Valor("SELECT CDSO_SESION FROM tblCajas WHERE COD_CAJ = 1"));
         }
     }
 }

@@ -11,7 +11,6 @@ namespace PS_Alralix.Tests
     /// <summary>One test per job, through Alralix as the till calls it.</summary>
     public class TrabajosTests : Cajero
     {
-        const string Maria = "1000000000001", Jose = "1000000000002";
         const string VentaXml = "<XML><Articulo SKU=\"7501000000011\" CantidadPagada=\"2\" CantidadGratis=\"1\" PrecioPMP=\"40.5\" Precio=\"55\" PrecioFijo=\"0\" PorcentajeDescuento=\"0\" MontoDescuento=\"0\" TipoPrecioDescuento=\"1\"/></XML>";
 
         [Fact]
@@ -41,6 +40,14 @@ namespace PS_Alralix.Tests
             string guardada = Valor("SELECT CDSO_SESION FROM tblCajas WHERE COD_CAJ = 1");
             Assert.True(Guid.TryParse(new clsRegistros().Desencriptar(guardada), out _));
             Assert.Equal("0", Valor("SELECT RESP_ERR FROM tblBitacoraCDSO WHERE ACCION = 6"));
+        }
+
+        [Fact]
+        public void BorrarSesion()
+        {
+            Sql("UPDATE tblCajas SET CDSO_SESION = 'abc' WHERE COD_CAJ = 1");
+            Assert.True(alralix.BorrarSesion(Cnx, 1));
+            Assert.Equal("", Valor("SELECT CDSO_SESION FROM tblCajas WHERE COD_CAJ = 1"));
         }
 
         [Fact]
