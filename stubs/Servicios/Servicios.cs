@@ -381,7 +381,6 @@ namespace Servicios
 
         /// <summary>
         /// Validation and redemption check the same things; redemption also marks the voucher.
-        /// Dates are compared by their yyyyMMdd part.
         /// </summary>
         private string ValidarVale(JObject json, bool canjear)
         {
@@ -389,23 +388,12 @@ namespace Servicios
             if (!vales.TryGetValue(Valor(json, "Id").Trim(), out v)) return Respuesta(1, "El vale no existe.");
             if (v.Cliente != Valor(json, "Cliente").Trim()) return Respuesta(2, "El vale no pertenece a la tarjeta.");
             if (v.Canjeado) return Respuesta(3, "El vale ya fue canjeado.");
-            string dia = Dia(Valor(json, "FechaDeCanje"));
-            if (dia.Length == 8 && ((Dia(v.FechaInicial).Length == 8 && string.CompareOrdinal(dia, Dia(v.FechaInicial)) < 0)
-                || (Dia(v.FechaFinal).Length == 8 && string.CompareOrdinal(dia, Dia(v.FechaFinal)) > 0)))
-            {
-                return Respuesta(4, "El vale está fuera de vigencia.");
-            }
             if (canjear)
             {
                 v.Canjeado = true;
                 return Respuesta(0, "Vale canjeado.");
             }
             return new JObject { { "Codigo", 0 }, { "Folio", v.Folio }, { "Promocion", v.Promocion }, { "Mensaje", "Vale válido." } }.ToString(Formatting.None);
-        }
-
-        private static string Dia(string fecha)
-        {
-            return fecha.Length >= 8 && fecha.Substring(0, 8).All(char.IsDigit) ? fecha.Substring(0, 8) : "";
         }
 
         #endregion
