@@ -43,14 +43,14 @@ namespace Servicios
 
     class Venta
     {
-        public string Tarjeta, Farmacia, Folio, Autorizacion;
+        public string Tarjeta, Farmacia;
         public DateTime Fecha;
         public PedidoArticulos Articulo;
     }
 
     class Vale
     {
-        public string Id, Programa, Folio, Cliente, Promocion, PDV, FechaInicial, FechaFinal;
+        public string Id, Folio, Cliente, Promocion;
         public bool Canjeado;
     }
 
@@ -289,7 +289,7 @@ namespace Servicios
             r.Pedido = "AUT" + folioAutorizacion.ToString("000000");
             foreach (PedidoArticulos a in articulos)
             {
-                ventas.Add(new Venta { Tarjeta = t.Numero, Farmacia = c.Farmacia, Folio = folio ?? pedido.NoTicket, Autorizacion = r.Pedido, Fecha = DateTime.Now, Articulo = a });
+                ventas.Add(new Venta { Tarjeta = t.Numero, Farmacia = c.Farmacia, Fecha = DateTime.Now, Articulo = a });
             }
             return r;
         }
@@ -371,9 +371,8 @@ namespace Servicios
             idVale++;
             Vale v = new Vale
             {
-                Id = idVale.ToString(CultureInfo.InvariantCulture), Programa = Valor(json, "Programa"), Folio = Valor(json, "Folio"),
-                Cliente = Valor(json, "Cliente").Trim(), Promocion = Valor(json, "Promocion"), PDV = Valor(json, "PDV"),
-                FechaInicial = Valor(json, "FechaInicial"), FechaFinal = Valor(json, "FechaFinal")
+                Id = idVale.ToString(CultureInfo.InvariantCulture), Folio = Valor(json, "Folio"),
+                Cliente = Valor(json, "Cliente").Trim(), Promocion = Valor(json, "Promocion")
             };
             vales[v.Id] = v;
             return new JObject { { "Codigo", 0 }, { "Id", v.Id } }.ToString(Formatting.None);
