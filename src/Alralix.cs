@@ -182,7 +182,7 @@ namespace PS_Alralix
         /// <summary>
         /// Returns the service's HuboError flag, so false means "no error" and callers test
         /// !Login(...). It also returns false when a session is already stored for the register; in
-        /// that case no web call is made.
+        /// that case no web call is made. A web login that throws returns true, as a failed one.
         /// </summary>
         private bool Login(string numeroTarjetaLogin)
         {
@@ -230,14 +230,17 @@ namespace PS_Alralix
             catch (CommunicationException ex)
             {
                 mensaje = "Error de comunicación." + Environment.NewLine + "Mensaje: " + ex.Message;
+                resp = true;
             }
             catch (TimeoutException ex)
             {
                 mensaje = "Tiempo excedido." + Environment.NewLine + "Mensaje: " + ex.Message;
+                resp = true;
             }
             catch (Exception ex)
             {
                 mensaje = "Error general." + Environment.NewLine + "Mensaje: " + ex.Message;
+                resp = true;
             }
             return resp;
         }
@@ -277,7 +280,7 @@ namespace PS_Alralix
                 if (respuestaUpdate.HuboError)
                 {
                     mensaje = respuestaUpdate.MensajeError;
-                    Bitacora(sesion, Accion.Actualiza_Cliente, requestUpdate.Membresia, "", codUsuS, Convert.ToInt32(cajaS), 0, "", respuestaXML, "", 0, 0, 0, 0, 0, 0, 0, 0);
+                    Bitacora(sesion, Accion.Actualiza_Cliente, requestUpdate.Membresia, "", codUsuS, Convert.ToInt32(cajaS), 1, mensaje, respuestaXML, "", 0, 0, 0, 0, 0, 0, 0, 0);
                 }
                 else
                 {
@@ -384,6 +387,7 @@ namespace PS_Alralix
                 int timeout = 1000;
                 PingOptions pingOptions = new PingOptions();
                 PingReply reply = ping.Send(hostNameOrAddress, timeout, buffer, pingOptions);
+                ping.Dispose();
                 if (reply.Status == IPStatus.Success)
                     return true;
                 else
@@ -395,6 +399,21 @@ namespace PS_Alralix
             catch (Exception ex)
             {
                 mensaje = "No hay conexión con el servicio.";
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The service's TestConnect, which answers false when its server can't be reached.
+        /// </summary>
+        private static bool ServicioResponde(WSCirculodelaSalud ws)
+        {
+            try
+            {
+                return ws.TestConnect();
+            }
+            catch (Exception ex)
+            {
                 return false;
             }
         }
@@ -463,7 +482,7 @@ namespace PS_Alralix
             co.Imp_Desc = imp_desc;
             co.Tipo_Desc = tipo_desc;
 
-            strSQL = "INSERT INTO tblBitacoraCDSO (sesion, accion, num_tarjeta, fecha, hora, folio_nv, cod_usu, caja, resp_err, resp_msg,  cod1_art, pmp, pcio_art, pzas_pag, pzas_gratis, pcio_fijo, por_desc, imp_desc, tipo_desc, FOL_AUTORIZA, COD_SUCU, ENVIADO) values ('" + co.Sesion + "', " + co.Accion + ", '" + EscaparSQL(co.Num_Tarjeta) + "', '" + co.Fecha + "', '" + co.Hora + "', '" + EscaparSQL(co.Folio_NV) + "','" + EscaparSQL(co.COD_USU) + "', " + co.Caja + ", " + co.RESP_ERR + ", '" + EscaparSQL(co.RESP_MSG) + "', '" + EscaparSQL(co.Cod1_Art) + "', " + co.PMP + ", " + co.Pcio_Art + ", " + co.Pzas_Pag + ",  " + co.Pzas_Gratis + ", " + co.Pcio_Fijo + ", " + co.Por_Desc + ", " + co.Imp_Desc + ", " + co.Tipo_Desc + ", '"+ EscaparSQL(FolioAutoriza)+"', '"+COD_SUCU+"', 0)";
+            strSQL = "INSERT INTO tblBitacoraCDSO (sesion, accion, num_tarjeta, fecha, hora, folio_nv, cod_usu, caja, resp_err, resp_msg, resp_compl, cod1_art, pmp, pcio_art, pzas_pag, pzas_gratis, pcio_fijo, por_desc, imp_desc, tipo_desc, FOL_AUTORIZA, COD_SUCU, ENVIADO) values ('" + co.Sesion + "', " + co.Accion + ", '" + EscaparSQL(co.Num_Tarjeta) + "', '" + co.Fecha + "', '" + co.Hora + "', '" + EscaparSQL(co.Folio_NV) + "','" + EscaparSQL(co.COD_USU) + "', " + co.Caja + ", " + co.RESP_ERR + ", '" + EscaparSQL(co.RESP_MSG) + "', '" + EscaparSQL(co.Resp_Compl) + "', '" + EscaparSQL(co.Cod1_Art) + "', " + co.PMP + ", " + co.Pcio_Art + ", " + co.Pzas_Pag + ",  " + co.Pzas_Gratis + ", " + co.Pcio_Fijo + ", " + co.Por_Desc + ", " + co.Imp_Desc + ", " + co.Tipo_Desc + ", '"+ EscaparSQL(FolioAutoriza)+"', '"+COD_SUCU+"', 0)";
             // A failed insert does not throw. It shows the database message and the SQL in a modal
             // window, which blocks the till until it is dismissed.
             if(!bd.ejecuta(strSQL))
@@ -594,7 +613,7 @@ namespace PS_Alralix
                     {
                         mensaje = response.ErrorMessage;
                         resp = false;
-                        Bitacora(sesion, Accion.Login, "", "", codUsuario, Convert.ToInt32(cajaS), 1, mensaje, respuestaXML, codUsuario, 0, 0, 0, 0, 0, 0, 0, 0);
+                        Bitacora(sesion, Accion.Consultar_Promociones_Especiales, "", "", codUsuario, Convert.ToInt32(cajaS), 1, mensaje, respuestaXML, codUsuario, 0, 0, 0, 0, 0, 0, 0, 0);
                     }
                     else
                     {
@@ -690,8 +709,11 @@ namespace PS_Alralix
                     {
                         resp = false;
                         // The stored session is cleared on any failure, so the next call logs in
-                        // again instead of reusing a token that may have been rejected.
+                        // again instead of reusing a token that may have been rejected. The reason
+                        // for the failure is kept in mensaje.
+                        string motivo = mensaje;
                         BorrarSesion(cnxBaseDatos, caja);
+                        mensaje = motivo;
                     }
                     else if (resultado.HuboError)
                     {
@@ -906,7 +928,7 @@ namespace PS_Alralix
                         if (resultado.HuboError)
                         {
                             mensaje = resultado.MensajeError;
-                            Bitacora(sesion, Accion.Valida_Tarjeta, numeroTarjeta.Trim(), "", codUsuS, Convert.ToInt32(cajaS), 0, mensaje, respuestaXML, "", 0, 0, 0, 0, 0, 0, 0, 0);
+                            Bitacora(sesion, Accion.Valida_Tarjeta, numeroTarjeta.Trim(), "", codUsuS, Convert.ToInt32(cajaS), 1, mensaje, respuestaXML, "", 0, 0, 0, 0, 0, 0, 0, 0);
                             resp = false;
                         }
                         else
@@ -1138,7 +1160,8 @@ namespace PS_Alralix
                     }
                     else
                     {
-                        Bitacora(sesion, Accion.Consultar_Promocion_Art, numeroTarjeta.Trim(), "", codUsuS, Convert.ToInt32(cajaS), 0, mensaje, respuestaXML, "", 0, 0, 0, 0, 0, 0, 0, 0);
+                        mensaje = promoInfo.ErrorMessage;
+                        Bitacora(sesion, Accion.Consultar_Promocion_Art, numeroTarjeta.Trim(), "", codUsuS, Convert.ToInt32(cajaS), 1, mensaje, respuestaXML, "", 0, 0, 0, 0, 0, 0, 0, 0);
                     }
                 }
                 catch (CommunicationException ex)
@@ -1176,7 +1199,7 @@ namespace PS_Alralix
             {
                 WSCirculodelaSalud ws = new WSCirculodelaSalud();
                 ws.Timeout = 20000;
-                if (ws.TestConnect())
+                if (ServicioResponde(ws))
                 {
 
                     string[,] listaArticulos = leccturaXMLVenta(xmlArt);
@@ -1224,10 +1247,16 @@ namespace PS_Alralix
                             {
                                 resultado = ws.Create_Sales_Folio_Receta(sesion, pedido, listaCantidadesOriginales.ToArray(), folio);
                             }
-                            catch (WebException)
+                            // A call that timed out may already be recorded by the service, so it is
+                            // not sent again.
+                            catch (WebException ex) when (ex.Status != WebExceptionStatus.Timeout)
                             {
                                 resultado = ws.Create_Sales_Folio_Receta(sesion, pedido, listaCantidadesOriginales.ToArray(), folio);
                             }
+                    }
+                    catch (Exception ex)
+                    {
+                        mensaje = "Error general." + Environment.NewLine + "Mensaje: " + ex.Message;
                     }
                     finally
                     {
@@ -1414,7 +1443,7 @@ namespace PS_Alralix
                     {
                         mensaje = response.ErrorMessage;
                         resp = false;
-                        Bitacora(sesion, Accion.Login, "", "", codUsuario, Convert.ToInt32(cajaS), 1, mensaje, respuestaXML, codUsuario, 0, 0, 0, 0, 0, 0, 0, 0);
+                        Bitacora(sesion, Accion.Consultar_Promociones_Especiales, "", "", codUsuario, Convert.ToInt32(cajaS), 1, mensaje, respuestaXML, codUsuario, 0, 0, 0, 0, 0, 0, 0, 0);
                     }
                     else
                     {
@@ -1562,7 +1591,7 @@ namespace PS_Alralix
             {
                 WSCirculodelaSalud ws = new WSCirculodelaSalud();
                 ws.Timeout = 20000;
-                if (ws.TestConnect())
+                if (ServicioResponde(ws))
                 {
                     resp = true;
                     mensaje = "";

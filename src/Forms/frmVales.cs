@@ -79,6 +79,7 @@ namespace PS_Alralix.Forms
             if (txtFolio.Text.Length > 0)
             {
                 jsonCanje = "";
+                btnCanjear.Enabled = false;
 
                 WSCV.Service1 objeto = new WSCV.Service1();
 
@@ -113,8 +114,8 @@ namespace PS_Alralix.Forms
 
                     folioVale = json.Folio;
 
-                    // If Promocion is missing or is not valid XML, the article code and unit stay
-                    // empty and the lookups below run with empty strings.
+                    // If Promocion is missing or is not valid XML, or a quantity is not a number,
+                    // the error is shown and the voucher can't be redeemed.
                     try
                     {
                         string promociones = json.Promocion;
@@ -142,7 +143,9 @@ namespace PS_Alralix.Forms
                     }
                     catch (Exception ex)
                     {
-
+                        msnVentana("Error general." + Environment.NewLine + "Mensaje: " + ex.Message);
+                        txtFolio.SelectAll();
+                        return;
                     }
                     BD = new clsBaseDatos();
                     DataTable dt = BD.datatableBD("SELECT * FROM tblCatArticulos WHERE COD1_ART = '" + escapa(codigoArticulo) + "'");
@@ -168,10 +171,11 @@ namespace PS_Alralix.Forms
                         String sCanArt = BD.stringValor("SELECT EQV_UND FROM tblUndCosPreArt WHERE COD1_ART = '" + escapa(dr["COD1_ART"].ToString()) + "' AND COD_UND = '" + escapa(unidadArticulo) + "';");
 
                         existenciaArticulo = Convert.ToDecimal(sExiArt.Length == 0 ? "0" : sExiArt);
-                        decimal multiplicador = Convert.ToDecimal(sCanArt.Length == 0 ? "0" : sCanArt);
+                        decimal multiplicador = Convert.ToDecimal(sCanArt.Length == 0 ? "1" : sCanArt);
                         // EXI_ALM is stock in the base unit and EQV_UND is how many base units
                         // make one voucher unit, so this gives stock in the voucher's unit. For
-                        // example, 24 pieces / 12 per box = 2 boxes, to compare against cant.
+                        // example, 24 pieces / 12 per box = 2 boxes, to compare against cant. A
+                        // unit with no equivalence row counts as the base unit.
                         existenciaArticulo = existenciaArticulo / multiplicador;
 
                         string sMensaje = "";
@@ -218,6 +222,7 @@ namespace PS_Alralix.Forms
         private void button1_Click(object sender, EventArgs e)
         {
             resultado = false;
+            btnCanjear.Enabled = false;
             txtFolio.Text = "";
             txtFolio.Focus();
             lblMensaje.Text = "";

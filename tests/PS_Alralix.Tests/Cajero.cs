@@ -22,16 +22,37 @@ namespace PS_Alralix.Tests
         public const string Cnx = "server=127.0.0.1;port=3306;database=alralix;uid=alralix;pwd=alralix;SslMode=None";
         // Cards of the stand-in server's data (stubs/Servicios/datos.json) that have a holder.
         protected const string Maria = "1000000000001", Jose = "1000000000002";
+        protected const string VentaXml = "<XML><Articulo SKU=\"7501000000011\" CantidadPagada=\"2\" CantidadGratis=\"1\" PrecioPMP=\"40.5\" Precio=\"55\" PrecioFijo=\"0\" PorcentajeDescuento=\"0\" MontoDescuento=\"0\" TipoPrecioDescuento=\"1\"/></XML>";
+        const string UrlCirculo = "PS_Alralix_WSAlralix_WSCirculodelaSalud";
 
         protected readonly Alralix alralix = new Alralix();
 
         protected Cajero()
         {
             // The till would set this in its .config; the test host reads no .config of ours.
-            var ajustes = typeof(Alralix).Assembly.GetType("PS_Alralix.Properties.Settings").GetProperty("Default").GetValue(null);
-            ((System.Configuration.SettingsBase)ajustes)["HostPing"] = "localhost";
+            Ajustes["HostPing"] = "localhost";
             Sql(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "datos.sql")));
             Sql("DELETE FROM tblBitacoraCDSO; DELETE FROM tblCDSOConfig; INSERT INTO tblCDSOConfig VALUES ('cajero', '" + new clsRegistros().Encriptar("secreto") + "', '123', '45');");
+        }
+
+        static System.Configuration.SettingsBase Ajustes
+        {
+            get { return (System.Configuration.SettingsBase)typeof(Alralix).Assembly.GetType("PS_Alralix.Properties.Settings").GetProperty("Default").GetValue(null); }
+        }
+
+        /// <summary>Makes the calls with the loyalty service at another address.</summary>
+        protected static void Servicio(string url, Action llamadas)
+        {
+            object antes = Ajustes[UrlCirculo];
+            Ajustes[UrlCirculo] = url;
+            try
+            {
+                llamadas();
+            }
+            finally
+            {
+                Ajustes[UrlCirculo] = antes;
+            }
         }
 
         protected static DataTable Sql(string sql)
@@ -88,8 +109,20 @@ namespace PS_Alralix.Tests
                 if (cola.Count > 0)
                 {
                     // Posted, so that a dialog that this step opens gets its own turn of the timer.
+                    // A step that throws closes its dialog, so the job can't wait on it.
                     Action<Form> paso = cola.Dequeue();
-                    f.BeginInvoke((MethodInvoker)(() => paso(f)));
+                    f.BeginInvoke((MethodInvoker)(() =>
+                    {
+                        try
+                        {
+                            paso(f);
+                        }
+                        catch (Exception)
+                        {
+                            f.Close();
+                            throw;
+                        }
+                    }));
                 }
                 else
                 {
@@ -109,9 +142,9 @@ namespace PS_Alralix.Tests
             return dialogos;
         }
 
-        protected static string Vale(string codigo, int cant)
+        protected static string Vale(string codigo, int cant, string und = "PZA")
         {
-            return "<XML><Datos folio=\"F-1\"/><Articulos codigo=\"" + codigo + "\" desc=\"ARTICULO\" cant=\"" + cant + "\" und=\"PZA\"/></XML>";
+            return "<XML><Datos folio=\"F-1\"/><Articulos codigo=\"" + codigo + "\" desc=\"ARTICULO\" cant=\"" + cant + "\" und=\"" + und + "\"/></XML>";
         }
 
         /// <summary>The cashier presses Enter in a text field.</summary>

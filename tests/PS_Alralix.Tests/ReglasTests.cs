@@ -1,5 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using PSRegistros;
 using System.Windows.Forms;
 using Xunit;
@@ -32,6 +37,23 @@ namespace PS_Alralix.Tests
             Assert.NotEqual("", alralix.mensaje);
             Assert.Equal("", Valor("SELECT CDSO_SESION FROM tblCajas WHERE COD_CAJ = 1"));
             Assert.Equal(alralix.mensaje, Valor("SELECT RESP_MSG FROM tblBitacoraCDSO WHERE ACCION = 6 AND RESP_ERR = 1"));
+            string rechazo = alralix.mensaje;
+            Assert.False(alralix.BuscaCliente(Cnx, Maria, "CAJ01", 1));
+            Assert.Equal(rechazo, alralix.mensaje);
+        }
+
+        [Fact]
+        public void ServicioCaido()
+        {
+            Servicio("http://127.0.0.1:9/wscirculodelasalud.asmx", () =>
+            {
+                Assert.False(alralix.GeneraSesion(Cnx, "", "CAJ01", 1));
+                Assert.StartsWith("Error general.", alralix.mensaje);
+                Assert.False(alralix.TestConexion());
+                Assert.Equal("Problemas con el servidor.", alralix.mensaje);
+                Assert.False(alralix.Venta(Cnx, 1, Maria, VentaXml, "T301", "110", "CAJ01"));
+                Assert.Equal("Problemas con el servidor.", alralix.mensaje);
+            });
         }
 
         [Fact]
@@ -58,6 +80,63 @@ namespace PS_Alralix.Tests
             Assert.NotEqual("", alralix.mensaje);
             Assert.Equal("", alralix.pedido);
             Assert.Equal(alralix.mensaje, Valor("SELECT RESP_MSG FROM tblBitacoraCDSO WHERE ACCION = 1 AND RESP_ERR = 1"));
+        }
+
+        /// <summary>
+        /// A sale whose connection drops is sent once more; one that gets no answer in time may
+        /// have been recorded, so it is not sent again. Either way the sale is refused with a reason.
+        /// </summary>
+        [Fact]
+        public void VentaSinRespuesta()
+        {
+            var oyente = new TcpListener(IPAddress.Loopback, 8086);
+            oyente.Start();
+            int ventas = 0;
+            bool cerrar = true;
+            var sinRespuesta = new List<TcpClient>();
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        TcpClient cliente = oyente.AcceptTcpClient();
+                        var encabezados = new StringBuilder();
+                        while (!encabezados.ToString().EndsWith("\r\n\r\n"))
+                        {
+                            encabezados.Append((char)cliente.GetStream().ReadByte());
+                        }
+                        if (encabezados.ToString().Contains("TestConnect"))
+                        {
+                            string sobre = "<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><TestConnectResponse xmlns=\"http://tempuri.org/\"><TestConnectResult>true</TestConnectResult></TestConnectResponse></soap:Body></soap:Envelope>";
+                            byte[] b = Encoding.UTF8.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: text/xml; charset=utf-8\r\nConnection: close\r\nContent-Length: " + sobre.Length + "\r\n\r\n" + sobre);
+                            cliente.GetStream().Write(b, 0, b.Length);
+                            cliente.Close();
+                            continue;
+                        }
+                        ventas++;
+                        if (cerrar) cliente.Close(); else sinRespuesta.Add(cliente);
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
+            try
+            {
+                Servicio("http://127.0.0.1:8086/wscirculodelasalud.asmx", () =>
+                {
+                    Assert.False(alralix.Venta(Cnx, 1, Maria, VentaXml, "T300", "110", "CAJ01"));
+                    Assert.Equal(2, ventas);
+                    Assert.StartsWith("Error general.", alralix.mensaje);
+                    cerrar = false;
+                    Assert.False(alralix.Venta(Cnx, 1, Maria, VentaXml, "T301", "110", "CAJ01"));
+                    Assert.Equal(3, ventas);
+                    Assert.StartsWith("Error general.", alralix.mensaje);
+                });
+            }
+            finally
+            {
+                oyente.Stop();
+            }
         }
 
         [Fact]
@@ -100,6 +179,34 @@ namespace PS_Alralix.Tests
             Assert.Contains("No hay existencia suficiente", etiqueta);
             Assert.False(habilitado);
             Assert.Equal("", alralix.xmlCanje);
+        }
+
+        [Fact]
+        public void ValeSinArticuloOSinEquivalencia()
+        {
+            alralix.GeneraVales(Cnx, Maria, Vale("7500000000000", 1));
+            string id = alralix.idVale;
+            Atiende(() => Assert.False(alralix.CanjeaVales(Cnx, Maria, "1")), f =>
+            {
+                Escribe(f, "txtFolio", id);
+                Enter(f, "txtFolio");
+                Clic(f, "btnCanjear");
+                Clic(f, "btnSalir");
+            });
+
+            // OMEPRAZOL has no row for boxes, so its stock is counted in its own unit.
+            alralix.GeneraVales(Cnx, Maria, Vale("7501000000035", 2, "CJA"));
+            id = alralix.idVale;
+            string etiqueta = null;
+            Atiende(() => Assert.True(alralix.CanjeaVales(Cnx, Maria, "1")), f =>
+            {
+                Escribe(f, "txtFolio", id);
+                Enter(f, "txtFolio");
+                etiqueta = Control<Label>(f, "lblMensaje").Text;
+                Clic(f, "btnCanjear");
+            });
+            Assert.Contains("Existencia:    10", etiqueta);
+            Assert.Contains("und=\"CJA\"", alralix.xmlCanje);
         }
 
         [Fact]

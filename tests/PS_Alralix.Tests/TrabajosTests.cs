@@ -11,8 +11,6 @@ namespace PS_Alralix.Tests
     /// <summary>One test per job, through Alralix as the till calls it.</summary>
     public class TrabajosTests : Cajero
     {
-        const string VentaXml = "<XML><Articulo SKU=\"7501000000011\" CantidadPagada=\"2\" CantidadGratis=\"1\" PrecioPMP=\"40.5\" Precio=\"55\" PrecioFijo=\"0\" PorcentajeDescuento=\"0\" MontoDescuento=\"0\" TipoPrecioDescuento=\"1\"/></XML>";
-
         [Fact]
         public void ActivaServicio()
         {
@@ -161,6 +159,7 @@ namespace PS_Alralix.Tests
             Assert.Equal(40.5m, fila["PMP"]);
             Assert.Equal(55m, fila["PCIO_ART"]);
             Assert.Equal("T100 1 2", fila["FOLIO_NV"] + " " + fila["PZAS_GRATIS"] + " " + fila["PZAS_PAG"]);
+            Assert.Contains(alralix.pedido, fila["RESP_COMPL"].ToString());
         }
 
         [Fact]
