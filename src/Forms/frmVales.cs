@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System;
 
 
 using System.Windows.Forms;
@@ -93,7 +92,7 @@ namespace PS_Alralix.Forms
                 root.Id = txtFolio.Text;
                 root.Cliente = numeroTarjeta;
                 // Local time with minute precision, in the pattern yyyyMMdd HH:mm.
-                root.FechaDeCanje = DateTime.Now.ToString("yyyyMMdd HH:mm").ToString();
+                root.FechaDeCanje = DateTime.Now.ToString("yyyyMMdd HH:mm");
                 jsonCanje = JsonConvert.SerializeObject(root, Newtonsoft.Json.Formatting.Indented);
 
                 string respuesta = objeto.ValidarVale(jsonCanje);
@@ -125,8 +124,6 @@ namespace PS_Alralix.Forms
                         System.IO.StringReader sr = new System.IO.StringReader(doc.OuterXml);
                         XmlTextReader reader = new XmlTextReader(sr);
 
-                        XmlElement root1 = doc.DocumentElement;
-                        
                         // Each Articulo element overwrites the three values, so when the promotion
                         // lists several articles, the last one wins.
                         while (reader.Read())
@@ -168,10 +165,10 @@ namespace PS_Alralix.Forms
                         // Values are concatenated into SQL inside single quotes, so each one goes
                         // through escapa first.
                         String sExiArt = BD.stringValor("SELECT EXI_ALM FROM tblExiPorAlmacen WHERE COD1_ART = '" + escapa(dr["COD1_ART"].ToString()) + "' AND COD_ALM = '" + escapa(COD_ALM) + "';");
-                        String sCanArt = BD.stringValor("SELECT EQV_UND FROM tblUndCosPreArt WHERE COD1_ART = '" + escapa(dr["COD1_ART"].ToString()) + "' AND COD_UND = '" + escapa(unidadArticulo) + "';");
+                        String sEquivalencia = BD.stringValor("SELECT EQV_UND FROM tblUndCosPreArt WHERE COD1_ART = '" + escapa(dr["COD1_ART"].ToString()) + "' AND COD_UND = '" + escapa(unidadArticulo) + "';");
 
                         existenciaArticulo = Convert.ToDecimal(sExiArt.Length == 0 ? "0" : sExiArt);
-                        decimal multiplicador = Convert.ToDecimal(sCanArt.Length == 0 ? "1" : sCanArt);
+                        decimal multiplicador = Convert.ToDecimal(sEquivalencia.Length == 0 ? "1" : sEquivalencia);
                         // EXI_ALM is stock in the base unit and EQV_UND is how many base units
                         // make one voucher unit, so this gives stock in the voucher's unit. For
                         // example, 24 pieces / 12 per box = 2 boxes, to compare against cant. A
@@ -282,7 +279,7 @@ namespace PS_Alralix.Forms
             ele.SetAttribute("und", und);
 
             doc.DocumentElement.AppendChild(ele);
-            xmlHecho = doc.InnerXml.ToString();
+            xmlHecho = doc.InnerXml;
 
             return xmlHecho;
         }
