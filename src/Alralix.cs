@@ -78,8 +78,7 @@ namespace PS_Alralix
             string strSQL = "", msnReturn = "", auxCadena = "";
             clsBaseDatos bd = new clsBaseDatos();
             clsRegistros rs = new clsRegistros();
-            funcionBD fn = tipo;
-            switch (fn)
+            switch (tipo)
             {
                 case funcionBD.guardar:
                     strSQL = "SELECT CDSO_SESION FROM tblCajas WHERE COD_CAJ=" + caja + ";";
@@ -142,8 +141,7 @@ namespace PS_Alralix
             clsBaseDatos bd = new clsBaseDatos();
             clsRegistros rs = new clsRegistros();
             string strSQL = "SELECT * FROM tblCDSOConfig";
-            DataTable dt = new DataTable();
-            dt = bd.datatableBD(strSQL);
+            DataTable dt = bd.datatableBD(strSQL);
             foreach (DataRow dr in dt.Rows)
             {
                 usuario = dr["CDSO_USUARIO"].ToString();
@@ -327,7 +325,6 @@ namespace PS_Alralix
                     }
                     else
                     {
-                        mensaje = ""; ;
                         mensaje = infoPaciente.MensajeError;
                         Bitacora(sesion, Accion.Busca_Cliente, numeroTarjeta, "", codUsuS, Convert.ToInt32(cajaS), 0, mensaje, respuestaXML, "", 0, 0, 0, 0, 0, 0, 0, 0);
                     }
@@ -514,8 +511,7 @@ namespace PS_Alralix
             check.XmlResolver = null;
             XmlNode docNode = doc.DocumentElement;
             XmlNodeList carList = docNode.SelectNodes("Articulo");
-            int a = carList.Count;
-            string[,] matrizStr = new string[a, 2];
+            string[,] matrizStr = new string[carList.Count, 2];
             int i = 0;
             try
             {
@@ -532,9 +528,8 @@ namespace PS_Alralix
                     }
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string algo = e.Message;
             }
 
             return matrizStr;
@@ -554,8 +549,7 @@ namespace PS_Alralix
             check.XmlResolver = null;
             XmlNode docNode = doc.DocumentElement;
             XmlNodeList carList = docNode.SelectNodes("Articulo");
-            int a = carList.Count;
-            string[,] matrizStr = new string[a, 9];
+            string[,] matrizStr = new string[carList.Count, 9];
             int i = 0;
             try
             {
@@ -576,9 +570,8 @@ namespace PS_Alralix
                     }
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string algo = e.Message;
             }
 
             return matrizStr;
@@ -844,10 +837,10 @@ namespace PS_Alralix
                             {
                                 try
                                 {
-                                    // ft.respuestaXML holds the service's response object, and it
-                                    // is serialized here only so it can be logged.
-                                    string xmlString = GetXMLFromObject(ft.respuestaXML);
-                                    Type myType = ft.respuestaXML.GetType();
+                                    // The service's response is serialized here only so it can be
+                                    // logged.
+                                    string xmlString = GetXMLFromObject(ft.respuestaServicio);
+                                    Type myType = ft.respuestaServicio.GetType();
                                     System.Xml.Serialization.XmlSerializer ser = new System.Xml.Serialization.XmlSerializer(myType);
                                     if (!ft.brespueta)
                                     {
@@ -1058,14 +1051,14 @@ namespace PS_Alralix
                         }
                         if (bProd)
                         {
-                            XmlElement nuevoVale = docXML.CreateElement("Articulo");
+                            XmlElement nuevoArticulo = docXML.CreateElement("Articulo");
                             if (itemPromo.Sku != null && itemPromo.Sku.Length > 0)
                             {
-                                nuevoVale.SetAttribute("SKU", itemPromo.Sku);
+                                nuevoArticulo.SetAttribute("SKU", itemPromo.Sku);
                             }
                             else
                             {
-                                nuevoVale.SetAttribute("SKU", " ");
+                                nuevoArticulo.SetAttribute("SKU", " ");
                             }
 
                             string hubo_error = "";
@@ -1086,28 +1079,28 @@ namespace PS_Alralix
                                 acumulado = 1;
                             }
 
-                            nuevoVale.SetAttribute("PiezasPorComprar", itemPromo.PiezasPorComprar.ToString());
-                            nuevoVale.SetAttribute("PiezasGratis", itemPromo.PiezasGratis.ToString());
-                            nuevoVale.SetAttribute("PiezasAcumuladas", acumulado.ToString());
-                            nuevoVale.SetAttribute("PiezasPendientes", itemPromo.PiezasPendientes.ToString());
-                            nuevoVale.SetAttribute("PorcentajeDescuento", itemPromo.PorcentajeDescuento.ToString());
-                            nuevoVale.SetAttribute("MontoDescuento", itemPromo.MontoDescuento.ToString());
-                            nuevoVale.SetAttribute("TipoPrecioDescuento", itemPromo.TipoPrecioDescuento.ToString());
-                            nuevoVale.SetAttribute("PrecioFijo", itemPromo.PrecioFijo.ToString());
-                            nuevoVale.SetAttribute("PorcentajePuntos", itemPromo.PorcentajePuntos.ToString());
-                            nuevoVale.SetAttribute("EfectivoxPunto", itemPromo.EfectivoxPunto.ToString());
-                            nuevoVale.SetAttribute("HuboError", hubo_error);
+                            nuevoArticulo.SetAttribute("PiezasPorComprar", itemPromo.PiezasPorComprar.ToString());
+                            nuevoArticulo.SetAttribute("PiezasGratis", itemPromo.PiezasGratis.ToString());
+                            nuevoArticulo.SetAttribute("PiezasAcumuladas", acumulado.ToString());
+                            nuevoArticulo.SetAttribute("PiezasPendientes", itemPromo.PiezasPendientes.ToString());
+                            nuevoArticulo.SetAttribute("PorcentajeDescuento", itemPromo.PorcentajeDescuento.ToString());
+                            nuevoArticulo.SetAttribute("MontoDescuento", itemPromo.MontoDescuento.ToString());
+                            nuevoArticulo.SetAttribute("TipoPrecioDescuento", itemPromo.TipoPrecioDescuento.ToString());
+                            nuevoArticulo.SetAttribute("PrecioFijo", itemPromo.PrecioFijo.ToString());
+                            nuevoArticulo.SetAttribute("PorcentajePuntos", itemPromo.PorcentajePuntos.ToString());
+                            nuevoArticulo.SetAttribute("EfectivoxPunto", itemPromo.EfectivoxPunto.ToString());
+                            nuevoArticulo.SetAttribute("HuboError", hubo_error);
                             // The message and code attributes get a leading space, so readers must
                             // trim them; an unset code reaches the till as " ".
-                            nuevoVale.SetAttribute("MensajeError", " " +itemPromo.MensajeError);
-                            nuevoVale.SetAttribute("CodigoMensaje", " "+codError);
-                            docXML.DocumentElement.AppendChild(nuevoVale);
+                            nuevoArticulo.SetAttribute("MensajeError", " " +itemPromo.MensajeError);
+                            nuevoArticulo.SetAttribute("CodigoMensaje", " "+codError);
+                            docXML.DocumentElement.AppendChild(nuevoArticulo);
                         }
                         // This logs one entry per returned item, and each entry repeats the full
                         // response XML.
                         Bitacora(sesion, Accion.Consultar_Promociones, numeroTarjeta.Trim(), "", codUsuS, Convert.ToInt32(cajaS), 0, mensaje, respuestaXML, "", 0, 0, 0, 0, 0, 0, 0, 0);
                     }
-                    xmlPromoVenta = docXML.InnerXml.ToString();
+                    xmlPromoVenta = docXML.InnerXml;
                 }
                 catch (CommunicationException ex)
                 {
@@ -1363,10 +1356,10 @@ namespace PS_Alralix
                                 // For example "03-15-2024" becomes "03/15/2024", which is then
                                 // shown as "15/03/2024".
                                 dia = dia.Replace("-", "/");
-                                DateTime xx;
+                                DateTime fecha;
                                 if (dia.Length <= 10)
                                 {
-                                    xx = DateTime.ParseExact(dia, "MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                                    fecha = DateTime.ParseExact(dia, "MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                                 }
                                 else
                                 {
@@ -1374,9 +1367,9 @@ namespace PS_Alralix
                                     // 12-hour clock (hh). Any format outside these two throws, and
                                     // the general catch then drops the whole history.
                                     dia = dia.Substring(0, 19);
-                                    xx = DateTime.ParseExact(dia, "MM/dd/yyyy hh:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
+                                    fecha = DateTime.ParseExact(dia, "MM/dd/yyyy hh:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
                                 }
-                                string d = xx.ToString("dd/MM/yyyy");
+                                string d = fecha.ToString("dd/MM/yyyy");
                                 dt.Rows.Add(d, item.Farmacia, item.Codigo, item.Presentacion, item.PiezasCompradas, item.ObsequiosEntregados, item.ObsequiosPendientes, item.DescuentosMonto, item.DescuentosPorcentaje, item.Programa);
                             }
                             if (dt.Rows.Count > 0)
@@ -1650,7 +1643,6 @@ namespace PS_Alralix
                 xmlArticulo.LoadXml(xml);
                 XmlTextReader xmlReadArticulos = new XmlTextReader(new StringReader(xmlArticulo.OuterXml));
                 xmlReadArticulos.XmlResolver = null;
-                XmlNode docNodeVale = xmlArticulo.DocumentElement;
                 while (xmlReadArticulos.Read())
                 {
                     if (xmlReadArticulos.Name == "Articulos" && xmlReadArticulos.NodeType == XmlNodeType.Element)
@@ -1688,13 +1680,13 @@ namespace PS_Alralix
             programa.Programa = "4";
             programa.Folio = folioVale;
             programa.Cliente = numeroTarjeta;
-            programa.Promocion = docVales.InnerXml.ToString();
+            programa.Promocion = docVales.InnerXml;
             programa.PDV = usu;
             programa.FechaInicial = fechaIni;
             programa.FechaFinal = fechaFin;
             string reenvio = JsonConvert.SerializeObject(programa,Newtonsoft.Json.Formatting.Indented);
             reenvio = cons.AgregarVale(reenvio);
-            dynamic objDinamico = JsonConvert.DeserializeObject(@reenvio);
+            dynamic objDinamico = JsonConvert.DeserializeObject(reenvio);
             // A Codigo of 0 means the service created the voucher. Any other value returns false
             // with the service's Mensaje.
             if (objDinamico.Codigo == 0)

@@ -22,7 +22,7 @@ namespace PS_Alralix.Forms
         /// </summary>
         public bool brespueta = false;
         /// <summary>The ResponseUpdatePatient of the last UpdatePatient call.</summary>
-        public object respuestaXML;
+        public object respuestaServicio;
         public InfoPaciente datosPaciente;
 
         // Set on leaving the card field: true when GetInfoPatient found a holder for the card.
@@ -145,7 +145,7 @@ namespace PS_Alralix.Forms
                 requestUpdate.Estado = "";
                 requestUpdate.Email = Email;
                 ResponseUpdatePatient respuestaUpdate = ws.UpdatePatient(sesion, requestUpdate);
-                respuestaXML = respuestaUpdate;
+                respuestaServicio = respuestaUpdate;
                 mensaje = respuestaUpdate.MensajeError ?? "";
                 // ActivarTarjeta reads brespueta as an error flag when modificado is 1 and as a
                 // success flag when it is 0.
